@@ -6,11 +6,11 @@ namespace Converter.Tests
     /// <Description>
     /// Tests of the conversions that Window1's handlers call. Expected values come from
     /// 1 yd = 0.9144 m, 1 mile = 1760 yd, 1 ft = 12 in, 0 °C = 32 °F and 0 °C = 273.15 K,
-    /// compared within a millionth of the expected value.
+    /// compared within a billionth of the expected value.
     /// </Description>
     public class MeasurementsTests
     {
-        private const double Tolerance = 1e-6;
+        private const double Tolerance = 1e-9;
 
         #region jobs, with the window's first units selected
 

@@ -29,7 +29,7 @@ namespace Cymemex
 
         public const double MILE_AS_METERS = 1609.300048828125;
 
-        public const double YARD_AS_METERS = 0.9143999814987183;
+        public const double YARD_AS_METERS = 0.9144;
 
         public const int INCH_IN_FEET = 12;
 
@@ -37,7 +37,7 @@ namespace Cymemex
 
         public const int YARDS_IN_MILE = 1760;
 
-        public const double CELSIUS_OFFSET = 273.1499938964844;
+        public const double CELSIUS_OFFSET = 273.15;
 
         #endregion
 

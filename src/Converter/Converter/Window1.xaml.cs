@@ -75,7 +75,7 @@ namespace Converter
 				try
 				{
 					updating = true;
-					metricText.Text = value.ToString("F");
+					metricText.Text = value.ToString("G");
 				}
 				finally
 				{
@@ -105,7 +105,7 @@ namespace Converter
 				try
 				{
 					updating = true;
-					usText.Text = value.ToString("F");
+					usText.Text = value.ToString("G");
 				}
 				finally
 				{
