@@ -27,7 +27,7 @@ namespace Cymemex
     {
         #region constants
 
-        public const double MILE_AS_METERS = 1609.300048828125;
+        public const double MILE_AS_METERS = 1609.344;
 
         public const double YARD_AS_METERS = 0.9144;
 
