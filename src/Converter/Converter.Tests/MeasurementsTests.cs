@@ -17,25 +17,25 @@ namespace Converter.Tests
         [Fact]
         public void MetricLengthToUsLength()
         {
-            Assert.Equal(1.0, Measurements.metricLengthToUsLength(1.609344, (TLaMetricLength)0, (TLaUsLength)0), Tolerance);
+            Assert.Equal(1.0, Measurements.metricLengthToUsLength(1.609344, TLaMetricLength.mlKm, TLaUsLength.ulMile), Tolerance);
         }
 
         [Fact]
         public void UsLengthToMetricLength()
         {
-            Assert.Equal(1.609344, Measurements.usLengthToMetricLength(1.0, (TLaUsLength)0, (TLaMetricLength)0), 1.609344 * Tolerance);
+            Assert.Equal(1.609344, Measurements.usLengthToMetricLength(1.0, TLaUsLength.ulMile, TLaMetricLength.mlKm), 1.609344 * Tolerance);
         }
 
         [Fact]
         public void MetricTemperatureToUsTemperature()
         {
-            Assert.Equal(212.0, Measurements.metricTemperatureToUsTemperature(100.0, (TLaMetricTemperature)0, (TLaUsTemperature)0), 212.0 * Tolerance);
+            Assert.Equal(212.0, Measurements.metricTemperatureToUsTemperature(100.0, TLaMetricTemperature.mtCelsius, TLaUsTemperature.utFahrenheit), 212.0 * Tolerance);
         }
 
         [Fact]
         public void UsTemperatureToMetricTemperature()
         {
-            Assert.Equal(100.0, Measurements.usTemperatureToMetricTemperature(212.0, (TLaUsTemperature)0, (TLaMetricTemperature)0), 100.0 * Tolerance);
+            Assert.Equal(100.0, Measurements.usTemperatureToMetricTemperature(212.0, TLaUsTemperature.utFahrenheit, TLaMetricTemperature.mtCelsius), 100.0 * Tolerance);
         }
 
         #endregion
